@@ -176,6 +176,9 @@ public class enterbattle : MonoBehaviour {
 	}
 	public void Clickyamato(){
 		if (homey >= 900){
+			homey -= 900;
+			PlayerPrefs.SetInt("banks", homey);
+			Application.LoadLevel(24);
 		}
 	}
 	public void Clickorochimaru(){
