@@ -76,9 +76,9 @@ public class Host
 		var anim = UnityEngine.Object.FindObjectOfType<Animator>();
 		if (anim != null) parts.Add("State=" + anim.GetInteger("State"));
 		foreach (var obj in Engine.objects)
-			if (!seen.Contains(obj)) parts.Add("+" + obj.name + " (" + Number(obj.transform.position.x) + ", " + Number(obj.transform.position.y) + ")");
+			if (!seen.Contains(obj)) parts.Add("+" + At(obj));
 		foreach (var obj in seen)
-			if (!Engine.objects.Contains(obj)) parts.Add("-" + obj.name + " (" + Number(obj.transform.position.x) + ", " + Number(obj.transform.position.y) + ")");
+			if (!Engine.objects.Contains(obj)) parts.Add("-" + At(obj));
 		seen.Clear();
 		seen.AddRange(Engine.objects);
 		return string.Join(" ", parts);
@@ -86,6 +86,8 @@ public class Host
 
 	/// <summary>The first live object of that name, or null.</summary>
 	public static GameObject Find(string name) => Engine.objects.FirstOrDefault(obj => obj.name == name);
+
+	static string At(GameObject obj) => obj.name + " (" + Number(obj.transform.position.x) + ", " + Number(obj.transform.position.y) + ")";
 
 	static string Number(float value) => value.ToString("0.##", CultureInfo.InvariantCulture);
 }
