@@ -10,7 +10,7 @@ public class EnemyTests : Game
 	static readonly string[] triggerTags = { "hinata", "chocho", "mitsuki", "stl", "inojin" };
 	static readonly string[] runnerTags = { "boruto", "sasuke", "sai", "shishu", "itachi", "minato", "chocho", "mitsuki", "stl", "inojin" };
 
-	/// <summary>Waits for the next copy that a spawner sends and gives its name as printed.</summary>
+	/// <summary>Waits for the next copy of that name that a spawner sends and gives it.</summary>
 	static GameObject Next(Host host, string name)
 	{
 		var count = Count(name);
