@@ -10,7 +10,8 @@ namespace UnityEngine
     {
         /// <summary>The file the values are kept in; a host may point it elsewhere.</summary>
         public static string path = Path.Combine(
-            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "unity3d", "PlayerPrefs");
+            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData,
+                Environment.SpecialFolderOption.DoNotVerify), "unity3d", "PlayerPrefs");
 
         /// <summary>The value saved under key, or 0 for a key never set.</summary>
         public static int GetInt(string key) => Read().TryGetValue(key, out var value) ? value : 0;
