@@ -57,24 +57,25 @@ public class Host
 	}
 
 	/// <summary>
-	/// The time, health, chakra, substitution, coin text and the fighter's State, then each object
-	/// that appeared or was removed since the last report; or the scene loaded, or the quit.
+	/// The time, the fill of the health, chakra and substitution bars, the coin text, the fighter's
+	/// State and whether the music plays, then each object that appeared or was removed since the
+	/// last report; or the scene loaded, or the quit.
 	/// </summary>
 	public string Report()
 	{
 		if (Application.quitRequested) return "the game quit";
 		if (Application.loadedLevel >= 0) return "loads scene " + Application.loadedLevel;
 		var parts = new List<string> { "t=" + Number(Time.time) };
-		var wee = UnityEngine.Object.FindObjectOfType<health>();
-		if (wee != null) parts.Add("health=" + Number(wee.playerHealth));
-		var kee = UnityEngine.Object.FindObjectOfType<chakra>();
-		if (kee != null) parts.Add("chakra=" + Number(kee.playerMana));
-		var bars = UnityEngine.Object.FindObjectOfType<substitutionbar>();
-		if (bars != null) parts.Add("substitution=" + Number(bars.playerSub));
+		foreach (var (bar, label) in new[] { ("health", "health"), ("chakra", "chakra"), ("substitutionbar", "substitution") }) {
+			var fill = Find(bar)?.GetComponent<Image>();
+			if (fill != null) parts.Add(label + "=" + Number(fill.fillAmount));
+		}
 		var coins = UnityEngine.Object.FindObjectOfType<Text>();
 		if (coins != null) parts.Add("coins=" + coins.text);
 		var anim = UnityEngine.Object.FindObjectOfType<Animator>();
 		if (anim != null) parts.Add("State=" + anim.GetInteger("State"));
+		var song = UnityEngine.Object.FindObjectOfType<AudioSource>();
+		if (song != null && song.isPlaying) parts.Add("music");
 		foreach (var obj in Engine.objects)
 			if (!seen.Contains(obj)) parts.Add("+" + At(obj));
 		foreach (var obj in seen)
