@@ -11,6 +11,7 @@ public class runright : MonoBehaviour
     public chakra drink;
     public GameObject boom;
     private altmoney themoney;
+    private bool destroyed;
     // Start is called before the first frame update
     void Start()
     {
@@ -29,11 +30,14 @@ public class runright : MonoBehaviour
     }
     void OnCollisionEnter2D(Collision2D other)
     {
+        // Destroy waits until the end of the frame; a second contact before then does nothing.
+        if (destroyed) return;
         if (other.gameObject.tag == "Player")
         {
             // Hitting the player costs 0.2 health and gives no coin.
             yummy.playerHealth -= 0.2f;
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
+            destroyed = true;
             Destroy(gameObject);
         }
         if (other.gameObject.tag == "boruto")
@@ -43,7 +47,8 @@ public class runright : MonoBehaviour
             // Each listed fighter tag awards exactly one coin to this run's total in sums.
             themoney.sums += 1;
             
-            // Destroyed right after the award so that one attacker cannot pay out twice.
+            // Marked destroyed with the award so that one attacker cannot pay out twice.
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -52,6 +57,7 @@ public class runright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -60,6 +66,7 @@ public class runright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -68,6 +75,7 @@ public class runright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -76,6 +84,7 @@ public class runright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -84,6 +93,7 @@ public class runright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -92,6 +102,7 @@ public class runright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -100,6 +111,7 @@ public class runright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -108,6 +120,7 @@ public class runright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -116,6 +129,7 @@ public class runright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
 
         }

@@ -10,6 +10,7 @@ public class sandguyright : MonoBehaviour
     [SerializeField] private float speed;
     public GameObject boom;
     private altmoney themoney;
+    private bool destroyed;
   
     void Start()
     {
@@ -38,11 +39,14 @@ public class sandguyright : MonoBehaviour
     {
 
         // Destroy waits until the end of the frame, so the checks below still run. A tag matches
-        // at most one branch, so each contact gives one explosion.
+        // at most one branch, so each contact gives one explosion, and destroyed stops any later
+        // contact before the removal.
+        if (destroyed) return;
         if (other.gameObject.tag == "Player")
         {
             // The explosion is placed at z = 0 whatever this object's depth.
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
+            destroyed = true;
             Destroy(gameObject);
 
         }
@@ -52,96 +56,112 @@ public class sandguyright : MonoBehaviour
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             // One point per destroyed enemy; sums is only ever increased here.
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
         if (other.gameObject.tag == "boruto")
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
         if (other.gameObject.tag == "kyubbi")
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "narutoclone") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "madara") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "sasuke") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "gedo") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "sai") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "shishu") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "hinata") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "itachi") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "minato") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "chocho") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "mitsuki") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "stl") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
         if (other.gameObject.tag == "inojin") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
 
@@ -154,36 +174,42 @@ public class sandguyright : MonoBehaviour
      /// </summary>
      void OnTriggerEnter2D(Collider2D other)
     {
+        if (destroyed) return;
 
         
          if (other.gameObject.tag == "hinata") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "chocho") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "mitsuki") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
          if (other.gameObject.tag == "stl") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
         if (other.gameObject.tag == "inojin") 
         {
             Instantiate(boom, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
             themoney.sums += 1;
+            destroyed = true;
             Destroy(gameObject);
         }
 
