@@ -46,12 +46,7 @@ namespace UnityEngine
             Time.deltaTime = seconds;
             Time.time += seconds;
             var scripts = Scripts(scene);
-            foreach (var script in scripts)
-            {
-                if (script.started) continue;
-                script.started = true;
-                Call(script, "Start");
-            }
+            Start(scripts);
             foreach (var script in scripts)
                 Call(script, "Update");
             foreach (var coroutine in coroutines.ToArray())
@@ -66,11 +61,14 @@ namespace UnityEngine
 
         /// <summary>
         /// other touches target: every script on target gets OnCollisionEnter2D, or for a trigger
-        /// OnTriggerEnter2D, with other.
+        /// OnTriggerEnter2D, with other. As in Unity, a script not started yet (a copy made in the
+        /// frame just run) runs Start first.
         /// </summary>
         public static void Contact(GameObject target, GameObject other, bool trigger)
         {
-            foreach (var script in Scripts(new[] { target }))
+            var scripts = Scripts(new[] { target });
+            Start(scripts);
+            foreach (var script in scripts)
             {
                 if (trigger) Call(script, "OnTriggerEnter2D", new Collider2D(other));
                 else Call(script, "OnCollisionEnter2D", new Collision2D(other));
@@ -84,6 +82,16 @@ namespace UnityEngine
             var wait = coroutine.routine.Current as WaitForSeconds;
             coroutine.resumeAt = Time.time + (wait == null ? 0 : wait.seconds);
             coroutines.Add(coroutine);
+        }
+
+        static void Start(List<MonoBehaviour> scripts)
+        {
+            foreach (var script in scripts)
+            {
+                if (script.started) continue;
+                script.started = true;
+                Call(script, "Start");
+            }
         }
 
         static List<MonoBehaviour> Scripts(IEnumerable<GameObject> objs)
