@@ -64,7 +64,7 @@ public class akashi : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // Spawns the left wall 3 units ahead and 0.5 up, for example at x=10 it appears at
             // x=7.
             Instantiate(wallleft, new Vector3(transform.position.x - 3, transform.position.y+0.5f, 0), Quaternion.identity);
@@ -74,7 +74,7 @@ public class akashi : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(wallright, new Vector3(transform.position.x + 3, transform.position.y + 0.5f, 0), Quaternion.identity);
             
         }
@@ -88,14 +88,14 @@ public class akashi : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(cloneleft, new Vector3(transform.position.x - 4, transform.position.y+1, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.4f)
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(cloneright, new Vector3(transform.position.x + 4, transform.position.y+1, 0), Quaternion.identity);
         }
     }
@@ -103,12 +103,12 @@ public class akashi : MonoBehaviour
     /// Returns the animator to idle-left 0.3 s after an attack; a facing change inside that window
     /// is overwritten.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

@@ -50,13 +50,13 @@ public class captainyamato : MonoBehaviour
         if (facingLeft)
         {
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(shortwoodleft, new Vector3(transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
         }
          if (facingRight)
         {
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(shortwoodright, new Vector3(transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
         }
     }
@@ -66,13 +66,13 @@ public class captainyamato : MonoBehaviour
         if (facingLeft)
         {
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(slimywoodleft, new Vector3(transform.position.x - 4.5f, transform.position.y, 0), Quaternion.identity);
         }
          if (facingRight)
         {
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(slimywoodright, new Vector3(transform.position.x + 4.5f, transform.position.y, 0), Quaternion.identity);
         }
     }
@@ -85,13 +85,13 @@ public class captainyamato : MonoBehaviour
         if (facingLeft)
         {
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(woodcave, new Vector3(transform.position.x - 4, transform.position.y, 0), Quaternion.identity);
         }
          if (facingRight)
         {
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(woodcave, new Vector3(transform.position.x + 4, transform.position.y, 0), Quaternion.identity);
         }
     }
@@ -99,13 +99,13 @@ public class captainyamato : MonoBehaviour
     /// <summary>
     /// After 0.3 seconds the state returns to left idle (1) whatever the current facing.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
 
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

@@ -51,12 +51,12 @@ public class chocho : MonoBehaviour
     /// <summary>
     /// Returns to idle-left after 0.3 s so the attack pose, State 2, does not stick.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);
@@ -95,7 +95,7 @@ public class chocho : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(ball, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
         }
@@ -103,7 +103,7 @@ public class chocho : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(ball, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 
         }
@@ -117,14 +117,14 @@ public class chocho : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(rockleft, new Vector3(transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(rockright, new Vector3(transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
         }
     }

@@ -56,7 +56,7 @@ public class deidera : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(boomleft, new Vector3(transform.position.x - 3, transform.position.y+5f, 0), Quaternion.identity);
 
         }
@@ -64,7 +64,7 @@ public class deidera : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(boomright, new Vector3(transform.position.x + 3, transform.position.y + 5f, 0), Quaternion.identity);
         }
     }
@@ -77,26 +77,26 @@ public class deidera : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(birdieleft, new Vector3(transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(birdieright, new Vector3(transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
         }
     }
     /// <summary>
-    /// Restores idle-left 0.3 s after a left-facing attack; yeahh does the same for the right.
+    /// Restores idle-left 0.3 s after a left-facing attack; backtoidleright does the same for the right.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

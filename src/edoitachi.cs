@@ -63,14 +63,14 @@ public class edoitachi : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(birdleft, new Vector3(transform.position.x - 2, transform.position.y + 1, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.2f)
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(birdright, new Vector3(transform.position.x + 2, transform.position.y + 1, 0), Quaternion.identity);
         }
     }
@@ -83,14 +83,14 @@ public class edoitachi : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(susano1left, new Vector3(transform.position.x - 4, transform.position.y, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(susano1right, new Vector3(transform.position.x + 4, transform.position.y , 0), Quaternion.identity);
         }
     }
@@ -104,7 +104,7 @@ public class edoitachi : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(susano2left, new Vector3(transform.position.x - 4, transform.position.y+1, 0), Quaternion.identity);
             Instantiate(beadleft, new Vector3(transform.position.x - 1, transform.position.y+1.4f, 0), Quaternion.identity);
         }
@@ -112,7 +112,7 @@ public class edoitachi : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(susano2right, new Vector3(transform.position.x + 4, transform.position.y + 1, 0), Quaternion.identity);
             Instantiate(beadright, new Vector3(transform.position.x + 1, transform.position.y + 1.4f, 0), Quaternion.identity);
         }
@@ -126,14 +126,14 @@ public class edoitachi : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(susano3left, new Vector3(transform.position.x - 4, transform.position.y + 2, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.4f)
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(susano3right, new Vector3(transform.position.x + 4, transform.position.y + 2, 0), Quaternion.identity);
         }
     }
@@ -141,12 +141,12 @@ public class edoitachi : MonoBehaviour
     /// Both reset coroutines can run at once if attacks overlap; whichever finishes last sets the
     /// idle pose.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

@@ -51,7 +51,7 @@ public class hinata : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(rotationball, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 			// The circle spawns 1.4 below the fighter's position in both directions.
 			Instantiate(palmcircle, new Vector3(transform.position.x, transform.position.y - 1.4f, 0), Quaternion.identity);
@@ -61,7 +61,7 @@ public class hinata : MonoBehaviour {
 		if (facingRight == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(rotationball, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 			Instantiate(palmcircle, new Vector3(transform.position.x, transform.position.y - 1.4f, 0), Quaternion.identity);
 		}
@@ -73,7 +73,7 @@ public class hinata : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(airpalmleft, new Vector3(transform.position.x - 1, transform.position.y, 0), Quaternion.identity);
 			Instantiate(palmcircle, new Vector3(transform.position.x, transform.position.y - 1.4f, 0), Quaternion.identity);
 		}
@@ -81,7 +81,7 @@ public class hinata : MonoBehaviour {
 		if (facingRight == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(airpalmright, new Vector3(transform.position.x + 1, transform.position.y, 0), Quaternion.identity);
 			Instantiate(palmcircle, new Vector3(transform.position.x, transform.position.y - 1.4f, 0), Quaternion.identity);
 		}
@@ -90,11 +90,11 @@ public class hinata : MonoBehaviour {
 	/// Returns to the left idle state after 0.3 seconds. A new attack within that time starts a
 	/// second return timer.
 	/// </summary>
-	IEnumerator yeah(){
+	IEnumerator backtoidleleft(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 1);
 	}
-	IEnumerator yeahh(){
+	IEnumerator backtoidleright(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 0);
 	} 

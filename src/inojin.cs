@@ -45,7 +45,7 @@ public class inojin : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			// The lion and the frog spawn 3 units ahead and 0.4 lower, while the bird spawns 1
 			// unit higher.
 			Instantiate(lionleft, new Vector3(transform.position.x - 3, transform.position.y - 0.4f, 0), Quaternion.identity);
@@ -54,7 +54,7 @@ public class inojin : MonoBehaviour {
 		if (facingRight == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(lionright, new Vector3(transform.position.x + 3, transform.position.y - 0.4f, 0), Quaternion.identity);
 		}
 	}
@@ -64,14 +64,14 @@ public class inojin : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.5f) {
 			kee.playerMana -= 0.5f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(birdleft, new Vector3(transform.position.x - 3, transform.position.y + 1, 0), Quaternion.identity);
 		}
 		
 		if (facingRight == true && kee.playerMana > 0.5f) {
 			kee.playerMana -= 0.5f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(birdright, new Vector3(transform.position.x + 3, transform.position.y + 1, 0), Quaternion.identity);
 		}
 	}
@@ -79,11 +79,11 @@ public class inojin : MonoBehaviour {
 	/// Restores the left idle state 0.3 seconds after an attack, so the fighter keeps facing the
 	/// same way.
 	/// </summary>
-	IEnumerator yeah(){
+	IEnumerator backtoidleleft(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 1);
 	}
-	IEnumerator yeahh(){
+	IEnumerator backtoidleright(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 0);
 	} 
@@ -108,14 +108,14 @@ public class inojin : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(frogleft, new Vector3(transform.position.x - 3, transform.position.y - 0.4f, 0), Quaternion.identity);
 		}
 		
 		if (facingRight == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(frogright, new Vector3(transform.position.x + 3, transform.position.y - 0.4f, 0), Quaternion.identity);
 		}
 	}

@@ -51,14 +51,14 @@ public class itachi : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(sharinganleft, new Vector3(transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
 		}
 		
 		if (facingRight == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(sharinganright, new Vector3(transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
 		}
 	}
@@ -66,7 +66,7 @@ public class itachi : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			// The flames spawn 2 units ahead and 1 unit lower.
 			Instantiate(amaterseuleft, new Vector3(transform.position.x - 2, transform.position.y - 1, 0), Quaternion.identity);
 		}
@@ -74,7 +74,7 @@ public class itachi : MonoBehaviour {
 		if (facingRight == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(amaterseuright, new Vector3(transform.position.x + 2, transform.position.y - 1, 0), Quaternion.identity);
 		}
 	}
@@ -82,14 +82,14 @@ public class itachi : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(birdleft, new Vector3(transform.position.x - 2, transform.position.y + 1, 0), Quaternion.identity);
 		}
 		
 		if (facingRight == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(birdright, new Vector3(transform.position.x + 2, transform.position.y + 1, 0), Quaternion.identity);
 		}
 	}
@@ -97,7 +97,7 @@ public class itachi : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			// The fire spawns farthest out, 4 units ahead and 0.3 units up.
 			Instantiate(fireleft, new Vector3(transform.position.x - 4, transform.position.y + 0.3f, 0), Quaternion.identity);
 		}
@@ -105,7 +105,7 @@ public class itachi : MonoBehaviour {
 		if (facingRight == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(fireright, new Vector3(transform.position.x + 4, transform.position.y + 0.3f, 0), Quaternion.identity);
 		}
 	}
@@ -114,11 +114,11 @@ public class itachi : MonoBehaviour {
 	/// Both return timers wait 0.3 seconds. If facing changes during that time, the old facing's
 	/// idle state is still applied.
 	/// </summary>
-	IEnumerator yeah(){
+	IEnumerator backtoidleleft(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 1);
 	}
-	IEnumerator yeahh(){
+	IEnumerator backtoidleright(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 0);
 	} 

@@ -44,14 +44,14 @@ public class iwebe :MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(hill, new Vector3(transform.position.x - 3, transform.position.y, 0), Quaternion.identity);
 		}
 		
 		if (facingRight == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(hill, new Vector3(transform.position.x + 3, transform.position.y, 0), Quaternion.identity);
 		}
 	}
@@ -60,14 +60,14 @@ public class iwebe :MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(sleft, new Vector3(transform.position.x - 5, transform.position.y, 0), Quaternion.identity);
 		}
 		
 		if (facingRight == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(sright, new Vector3(transform.position.x + 5, transform.position.y, 0), Quaternion.identity);
 		}
 	}
@@ -75,7 +75,7 @@ public class iwebe :MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			// The wall spawns 4 units ahead and 1 unit up.
 			Instantiate(wallleft, new Vector3(transform.position.x - 4, transform.position.y + 1, 0), Quaternion.identity);
 		}
@@ -83,7 +83,7 @@ public class iwebe :MonoBehaviour {
 		if (facingRight == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(wallright, new Vector3(transform.position.x + 4, transform.position.y + 1, 0), Quaternion.identity);
 		}
 	}
@@ -92,11 +92,11 @@ public class iwebe :MonoBehaviour {
 	/// <summary>
 	/// Returns to idle left once the 0.3 second attack animation has played.
 	/// </summary>
-	IEnumerator yeah(){
+	IEnumerator backtoidleleft(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 1);
 	}
-	IEnumerator yeahh(){
+	IEnumerator backtoidleright(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 0);
 	} 

@@ -47,14 +47,14 @@ public class kabuto : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(snakeleft, new Vector3(transform.position.x - 4, transform.position.y, 0), Quaternion.identity);
 		}
 		
 		if (facingRight == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(snakeright, new Vector3(transform.position.x + 4, transform.position.y, 0), Quaternion.identity);
 		}
 	}
@@ -62,7 +62,7 @@ public class kabuto : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			// The dragon spawns 2 units ahead and 1 unit above the fighter.
 			Instantiate(dragonleft, new Vector3(transform.position.x - 2, transform.position.y + 1, 0), Quaternion.identity);
 		}
@@ -70,7 +70,7 @@ public class kabuto : MonoBehaviour {
 		if (facingRight == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(dragonright, new Vector3(transform.position.x + 2, transform.position.y + 1, 0), Quaternion.identity);
 		}
 	}
@@ -79,14 +79,14 @@ public class kabuto : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(caveleft, new Vector3(transform.position.x - 3, transform.position.y, 0), Quaternion.identity);
 		}
 		
 		if (facingRight == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(caveright, new Vector3(transform.position.x + 3, transform.position.y, 0), Quaternion.identity);
 		}
 	}
@@ -94,11 +94,11 @@ public class kabuto : MonoBehaviour {
 	/// <summary>
 	/// Both timers wait 0.3 seconds before setting the idle state for the side that attacked.
 	/// </summary>
-	IEnumerator yeah(){
+	IEnumerator backtoidleleft(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 1);
 	}
-	IEnumerator yeahh(){
+	IEnumerator backtoidleright(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 0);
 	} 

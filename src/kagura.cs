@@ -44,28 +44,28 @@ public class kagura : MonoBehaviour
         if (facingLeft)
         {
             // Here state 3 is used facing left and 2 facing right, the reverse of the mana
-            // characters; yeah still returns to 1.
+            // characters; backtoidleleft still returns to 1.
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(strikebox, new Vector3(transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
         }
          if (facingRight)
         {
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(strikebox, new Vector3(transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
         }
     }
 
 
 
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
 
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

@@ -76,7 +76,7 @@ public class kaguya : MonoBehaviour
             // States 2 and 3 are the left and right attack poses. The coroutine puts the matching
             // idle state back after 0.3 seconds.
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // The effect spawns 3 units ahead of the fighter at z 0. With the fighter at x 10, it
             // appears at x 7.
             Instantiate(handleft, new Vector3(transform.position.x - 3, transform.position.y, 0), Quaternion.identity);
@@ -85,7 +85,7 @@ public class kaguya : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(handright, new Vector3(transform.position.x + 3, transform.position.y, 0), Quaternion.identity);
         }
     }
@@ -95,7 +95,7 @@ public class kaguya : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // The bomb spawns one unit higher and four units ahead.
             Instantiate(bombleft, new Vector3(transform.position.x - 4, transform.position.y+1, 0), Quaternion.identity);
         }
@@ -103,7 +103,7 @@ public class kaguya : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(bombright, new Vector3(transform.position.x + 4, transform.position.y+1, 0), Quaternion.identity);
         }
     }
@@ -113,14 +113,14 @@ public class kaguya : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(sonleft, new Vector3(transform.position.x - 2, transform.position.y+0.3f, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(sonright, new Vector3(transform.position.x + 2, transform.position.y+0.3f, 0), Quaternion.identity);
         }
     }
@@ -130,7 +130,7 @@ public class kaguya : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(rodleft, new Vector3(transform.position.x - 3, transform.position.y, 0), Quaternion.identity);
             // The rod and its space effect share one spawn point.
             Instantiate(smallspaceleft, new Vector3(transform.position.x - 3, transform.position.y, 0), Quaternion.identity);
@@ -139,7 +139,7 @@ public class kaguya : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(rodright, new Vector3(transform.position.x + 3, transform.position.y, 0), Quaternion.identity);
             Instantiate(smallspaceright, new Vector3(transform.position.x + 3, transform.position.y, 0), Quaternion.identity);
 
@@ -151,7 +151,7 @@ public class kaguya : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // Lava lands 6 units ahead. Its space effect sits 4 ahead and 1 up, for example x 4, y
             // 1 for a fighter at x 0, y 0.
             Instantiate(lavaleft, new Vector3(transform.position.x - 6, transform.position.y, 0), Quaternion.identity);
@@ -161,7 +161,7 @@ public class kaguya : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(lavaright, new Vector3(transform.position.x + 6, transform.position.y, 0), Quaternion.identity);
             Instantiate(bigspaceright, new Vector3(transform.position.x + 4, transform.position.y + 1f, 0), Quaternion.identity);
         }
@@ -169,13 +169,13 @@ public class kaguya : MonoBehaviour
 
 
     // Function for The ActionAttack
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
     // Function for The ActionAttack2
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

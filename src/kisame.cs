@@ -56,14 +56,14 @@ public class kisame : MonoBehaviour {
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(poolleft, new Vector3(transform.position.x - 2, transform.position.y - 0.5f, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.2f)
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(poolright, new Vector3(transform.position.x + 2, transform.position.y - 0.5f, 0), Quaternion.identity);
         }
     }
@@ -73,14 +73,14 @@ public class kisame : MonoBehaviour {
         if(facingLeft && kee.playerMana > 0.3f){
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(sharkleft, new Vector3(transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
         }
         if(facingRight && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(sharkright, new Vector3(transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
 
         }
@@ -90,13 +90,13 @@ public class kisame : MonoBehaviour {
     
 
     // Function for The ActionAttack
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
     // Function for The ActionAttack2
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

@@ -45,7 +45,7 @@ public class madarauchiha : MonoBehaviour
         myanim.SetInteger("State", 3);
         facingLeft = true;
         facingRight = false;
-        StartCoroutine(yeah());
+        StartCoroutine(backtoidleleft());
     }
 
     public void attackingright()
@@ -53,7 +53,7 @@ public class madarauchiha : MonoBehaviour
         myanim.SetInteger("State", 2);
         facingRight = true;
         facingLeft = false;
-        StartCoroutine(yeahh());
+        StartCoroutine(backtoidleright());
     }
 
     public void firstsusano()
@@ -65,7 +65,7 @@ public class madarauchiha : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 5);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // Spawns 5 units ahead and 2.3 up, at z 0 with no rotation, so the left prefab itself
             // must face left.
             Instantiate(firstsusanoleft, new Vector3(transform.position.x - 5, transform.position.y + 2.3f, 0), Quaternion.identity);
@@ -76,7 +76,7 @@ public class madarauchiha : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 5);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(firstsusanoright, new Vector3(transform.position.x + 5, transform.position.y + 2.3f, 0), Quaternion.identity);
 
 
@@ -89,14 +89,14 @@ public class madarauchiha : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 5);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(secondsusanoleft, new Vector3(transform.position.x - 5, transform.position.y + 2.3f, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 5);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(secondsusanoright, new Vector3(transform.position.x + 5, transform.position.y + 2.3f, 0), Quaternion.identity);
         }
     }
@@ -109,14 +109,14 @@ public class madarauchiha : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 5);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(finalsusanoleft, new Vector3(transform.position.x - 5, transform.position.y + 2.3f, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 5);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(finalsusanoright, new Vector3(transform.position.x + 5, transform.position.y + 2.3f, 0), Quaternion.identity);
         }
 
@@ -130,14 +130,14 @@ public class madarauchiha : MonoBehaviour
         {
             kee.playerMana -= 0.1f;
             myanim.SetInteger("State", 5);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(woodyleft, new Vector3(transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
         }
         if (facingRight && kee.playerMana > 0.1f)
         {
             kee.playerMana -= 0.1f;
             myanim.SetInteger("State", 5);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(woodyright, new Vector3(transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
         }
 
@@ -149,7 +149,7 @@ public class madarauchiha : MonoBehaviour
     /// within 0.3 s, the earlier timer still fires at its own deadline and cuts the later animation
     /// short.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
 
@@ -158,9 +158,9 @@ public class madarauchiha : MonoBehaviour
     }
 
     /// <summary>
-    /// Right-facing counterpart of yeah, returning to State 0.
+    /// Right-facing counterpart of backtoidleleft, returning to State 0.
     /// </summary>
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
 

@@ -45,7 +45,7 @@ public class mifunesamuri : MonoBehaviour
 		{
 			// Here left uses State 3 and right uses State 2, the reverse of the chakra fighters.
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			// The same strikebox prefab serves both sides; only the sign of the 2-unit offset
 			// changes.
 			Instantiate (strikebox, new Vector3 (transform.position.x-2, transform.position.y, 0), Quaternion.identity);
@@ -55,7 +55,7 @@ public class mifunesamuri : MonoBehaviour
 		if (facingRight)
 		{
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate (strikebox, new Vector3 (transform.position.x+2, transform.position.y, 0), Quaternion.identity);
 
 
@@ -63,7 +63,7 @@ public class mifunesamuri : MonoBehaviour
 		}
 	}
 
-		IEnumerator yeah()
+		IEnumerator backtoidleleft()
 	{
 		yield return new WaitForSeconds (0.3f);
 
@@ -71,7 +71,7 @@ public class mifunesamuri : MonoBehaviour
 	
 	} 
 
-	IEnumerator yeahh()
+	IEnumerator backtoidleright()
 	{
 		yield return new WaitForSeconds (0.3f);
 

@@ -60,7 +60,7 @@ public class minato : MonoBehaviour
 			kee.playerMana -= 0.4f;
 			// In this fighter State 2 is the left attack and State 3 the right.
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			Instantiate (frogleft, new Vector3 (transform.position.x - 5, transform.position.y, 0), Quaternion.identity);
 
 
@@ -69,7 +69,7 @@ public class minato : MonoBehaviour
 		{
 			kee.playerMana -= 0.4f;
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate (frogright, new Vector3 (transform.position.x + 5, transform.position.y, 0), Quaternion.identity);
 
 
@@ -82,14 +82,14 @@ public class minato : MonoBehaviour
 		{
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			Instantiate (cloneleft, new Vector3 (transform.position.x-2, transform.position.y, 0), Quaternion.identity);
 		}
 		if (facingRight && kee.playerMana > 0.2f)
 		{
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate (cloneright, new Vector3 (transform.position.x+2, transform.position.y, 0), Quaternion.identity);
 		}
 	}
@@ -99,7 +99,7 @@ public class minato : MonoBehaviour
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			// The ball spawns 1 unit above the character's origin.
 			Instantiate (ballleft, new Vector3 (transform.position.x-2, transform.position.y+1, 0), Quaternion.identity);
 		}
@@ -107,7 +107,7 @@ public class minato : MonoBehaviour
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate (ballright, new Vector3 (transform.position.x+2, transform.position.y+1, 0), Quaternion.identity);
 		}
 	}
@@ -122,7 +122,7 @@ public class minato : MonoBehaviour
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			Instantiate (reaper, new Vector3 (transform.position.x, transform.position.y+3, 0), Quaternion.identity);
 
 
@@ -132,7 +132,7 @@ public class minato : MonoBehaviour
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate (reaper, new Vector3 (transform.position.x, transform.position.y+3, 0), Quaternion.identity);
 
 
@@ -145,7 +145,7 @@ public class minato : MonoBehaviour
 	/// <summary>
 	/// Returns to State 1 after 0.3 s. Overlapping calls can cut a newer animation short.
 	/// </summary>
-	IEnumerator yeah()
+	IEnumerator backtoidleleft()
 	{
 		yield return new WaitForSeconds (0.3f);
 
@@ -153,7 +153,7 @@ public class minato : MonoBehaviour
 
 	} 
 
-	IEnumerator yeahh()
+	IEnumerator backtoidleright()
 	{
 		yield return new WaitForSeconds (0.3f);
 

@@ -47,7 +47,7 @@ public class mitsuki : MonoBehaviour
 	/// Resets to idle after 0.3 s. If two moves start within that window, the first timer ends the
 	/// second animation early.
 	/// </summary>
-	IEnumerator yeah()
+	IEnumerator backtoidleleft()
 	{
 		yield return new WaitForSeconds (0.3f);
 
@@ -55,7 +55,7 @@ public class mitsuki : MonoBehaviour
 
 	} 
 
-	IEnumerator yeahh()
+	IEnumerator backtoidleright()
 	{
 		yield return new WaitForSeconds (0.3f);
 
@@ -94,14 +94,14 @@ public class mitsuki : MonoBehaviour
 		{
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			Instantiate (boyleft, new Vector3 (transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
 		}
 		if (facingRight && kee.playerMana > 0.2f)
 		{
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate (boyright, new Vector3 (transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
 		}
 	}
@@ -111,14 +111,14 @@ public class mitsuki : MonoBehaviour
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			Instantiate (boltleft, new Vector3 (transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
 		}
 		if (facingRight && kee.playerMana > 0.3f)
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate (boltright, new Vector3 (transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
 		}
 	}

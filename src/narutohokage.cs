@@ -45,14 +45,14 @@ public class narutohokage : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			Instantiate(kyubbileft, new Vector3(transform.position.x - 1, transform.position.y, 0), Quaternion.identity);
 		}
 		
 		if (facingRight == true && kee.playerMana > 0.2f) {
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(kyubbiright, new Vector3(transform.position.x + 1, transform.position.y, 0), Quaternion.identity);
 		}
 	}
@@ -60,7 +60,7 @@ public class narutohokage : MonoBehaviour {
 		if (facingLeft == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 3);
-			StartCoroutine(yeah());
+			StartCoroutine(backtoidleleft());
 			// Clones appear 4 units ahead of the fighter, farther out than the other attack, which
 			// spawns 1 unit ahead.
 			Instantiate(cloneleft, new Vector3(transform.position.x - 4, transform.position.y, 0), Quaternion.identity);
@@ -69,16 +69,16 @@ public class narutohokage : MonoBehaviour {
 		if (facingRight == true && kee.playerMana > 0.3f) {
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger("State", 2);
-			StartCoroutine(yeahh());
+			StartCoroutine(backtoidleright());
 			Instantiate(cloneright, new Vector3(transform.position.x + 4, transform.position.y, 0), Quaternion.identity);
 		}
 	}
 
-	IEnumerator yeah(){
+	IEnumerator backtoidleleft(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 1);
 	}
-	IEnumerator yeahh(){
+	IEnumerator backtoidleright(){
 		yield return new WaitForSeconds (0.3f);
 		myanim.SetInteger ("State", 0);
 	} 

@@ -79,7 +79,7 @@ public class rinnegansasuke : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // The spawn point is 4 units ahead and 0.3 up, so the fireball appears clear of the
             // player's own collider.
             Instantiate(fireballleft, new Vector3(transform.position.x - 4f, transform.position.y + 0.3f, 0f), Quaternion.identity);
@@ -88,7 +88,7 @@ public class rinnegansasuke : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(fireballright, new Vector3(transform.position.x + 4f, transform.position.y + 0.3f, 0f), Quaternion.identity);
         }
     }
@@ -101,14 +101,14 @@ public class rinnegansasuke : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(fallingrock, new Vector3(transform.position.x - 3f, transform.position.y + 5f, 0f), Quaternion.identity);
         }
         if (facingRight == true && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(fallingrock, new Vector3(transform.position.x + 3f, transform.position.y + 5f, 0f), Quaternion.identity);
         }
     }
@@ -118,14 +118,14 @@ public class rinnegansasuke : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(blackburn, new Vector3(transform.position.x - 3f, transform.position.y + 1f, 0f), Quaternion.identity);
         }
         if (facingRight == true && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(blackburn, new Vector3(transform.position.x + 3f, transform.position.y + 1f, 0f), Quaternion.identity);
         }
     }
@@ -139,7 +139,7 @@ public class rinnegansasuke : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(susanoleft, new Vector3(transform.position.x - 5f, transform.position.y + 0.5f, 0f), Quaternion.identity);
             Instantiate(leftarrow, new Vector3(transform.position.x - 6f, transform.position.y, 0f), Quaternion.identity);
         }
@@ -147,7 +147,7 @@ public class rinnegansasuke : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(susanoright, new Vector3(transform.position.x + 5f, transform.position.y + 0.5f, 0f), Quaternion.identity);
             Instantiate(rightarrow, new Vector3(transform.position.x + 6f, transform.position.y, 0f), Quaternion.identity);
         }
@@ -156,15 +156,15 @@ public class rinnegansasuke : MonoBehaviour
     /// Returns the animator to idle left 0.3 s after a left attack. Each attack starts its own copy
     /// and none is stopped, so a later attack's animation can be cut short by an earlier timer.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
     /// <summary>
-    /// This is the right-facing counterpart of yeah and returns to State 0.
+    /// This is the right-facing counterpart of backtoidleleft and returns to State 0.
     /// </summary>
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

@@ -73,14 +73,14 @@ public class sagehashirama : MonoBehaviour
         {
             kee.playerMana -= 0.1f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(gedostuteleft, new Vector3(transform.position.x - 2f, transform.position.y, 0f), Quaternion.identity);
         }
         if(facingRight == true && kee.playerMana > 0.1f)
         {
             kee.playerMana -= 0.1f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(gedostuteright, new Vector3(transform.position.x + 2f, transform.position.y, 0f), Quaternion.identity);
         }
     }
@@ -90,14 +90,14 @@ public class sagehashirama : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(woodmanstuteleft, new Vector3(transform.position.x - 5f, transform.position.y + 1f, 0f), Quaternion.identity);
         }
         if (facingRight == true && kee.playerMana > 0.2f)
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(woodmanstuteright, new Vector3(transform.position.x + 5f, transform.position.y + 1f, 0f), Quaternion.identity);
         }
     }
@@ -107,14 +107,14 @@ public class sagehashirama : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(wooddragonleft, new Vector3(transform.position.x - 5f, transform.position.y + 0.5f, 0f), Quaternion.identity);
         }
         if (facingRight == true && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(wooddragonright, new Vector3(transform.position.x + 5f, transform.position.y + 0.5f, 0f), Quaternion.identity);
         }
     }
@@ -128,7 +128,7 @@ public class sagehashirama : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // The same prefab and offset are used for both facings because the effect is not
             // directional.
             Instantiate(deepforest, new Vector3(transform.position.x, transform.position.y + 3f, 0f), Quaternion.identity);
@@ -137,7 +137,7 @@ public class sagehashirama : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(deepforest, new Vector3(transform.position.x, transform.position.y + 3f, 0f), Quaternion.identity);
         }
     }
@@ -145,12 +145,12 @@ public class sagehashirama : MonoBehaviour
     /// After 0.3 s this puts the animator back to idle left, matching a left attack. Overlapping
     /// attacks each start their own timer.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

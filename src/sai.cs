@@ -72,7 +72,7 @@ public class sai : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // The rat spawns 0.8 below centre, which is lower than the lion at 0.4 and the bird at
             // 1 above.
             Instantiate(ratleft, new Vector3(transform.position.x - 3f, transform.position.y - 0.8f, 0f), Quaternion.identity);
@@ -81,7 +81,7 @@ public class sai : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(ratright, new Vector3(transform.position.x + 3f, transform.position.y - 0.8f, 0f), Quaternion.identity);
         }
     }
@@ -91,14 +91,14 @@ public class sai : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(snakeleft, new Vector3(transform.position.x - 3f, transform.position.y - 0.8f, 0f), Quaternion.identity);
         }
         if (facingRight == true && kee.playerMana > 0.2f)
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(snakeright, new Vector3(transform.position.x + 3f, transform.position.y - 0.8f, 0f), Quaternion.identity);
         }
     }
@@ -108,14 +108,14 @@ public class sai : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(lionleft, new Vector3(transform.position.x - 3f, transform.position.y - 0.4f, 0f), Quaternion.identity);
         }
         if (facingRight == true && kee.playerMana > 0.2f)
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(lionright, new Vector3(transform.position.x + 3f, transform.position.y - 0.4f, 0f), Quaternion.identity);
         }
     }
@@ -125,14 +125,14 @@ public class sai : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(birdleft, new Vector3(transform.position.x - 3f, transform.position.y + 1f, 0f), Quaternion.identity);
         }
         if (facingRight == true && kee.playerMana > 0.2f)
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(birdright, new Vector3(transform.position.x + 3f, transform.position.y + 1f, 0f), Quaternion.identity);
         }
     }
@@ -140,7 +140,7 @@ public class sai : MonoBehaviour
     /// Restores State 1, idle left, after 0.3 s. Earlier timers are not cancelled, so rapid attacks
     /// can reset the animation early.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
@@ -148,7 +148,7 @@ public class sai : MonoBehaviour
     /// <summary>
     /// Restores State 0, idle right, after 0.3 s.
     /// </summary>
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

@@ -58,14 +58,14 @@ public class shishu : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(fireballleft, new Vector3(transform.position.x - 4, transform.position.y + 0.3f, 0), Quaternion.identity);
         }
          if (facingRight && kee.playerMana > 0.2f)
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(fireballright, new Vector3(transform.position.x + 4, transform.position.y + 0.3f, 0), Quaternion.identity);
         }
     }
@@ -80,14 +80,14 @@ public class shishu : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(sharingan, new Vector3(transform.position.x + 0, transform.position.y + 0, 0), Quaternion.identity);
         }
          if (facingRight && kee.playerMana > 0.2f)
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(sharingan, new Vector3(transform.position.x + 0, transform.position.y + 0, 0), Quaternion.identity);
         }
     }
@@ -100,7 +100,7 @@ public class shishu : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(susanoattackleft, new Vector3(transform.position.x - 5, transform.position.y + 0.5f, 0), Quaternion.identity);
             // Placed at the same point as the attack object, 5 ahead and 0.5 up.
             Instantiate(lefttoma, new Vector3(transform.position.x - 5, transform.position.y + 0.5f, 0), Quaternion.identity);
@@ -109,7 +109,7 @@ public class shishu : MonoBehaviour
         {
             kee.playerMana -= 0.4f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(susanoattackright, new Vector3(transform.position.x + 5, transform.position.y + 0.5f, 0), Quaternion.identity);
             Instantiate(righttoma, new Vector3(transform.position.x + 5, transform.position.y + 0.5f, 0), Quaternion.identity);
         }
@@ -125,14 +125,14 @@ public class shishu : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(susanostandleft, new Vector3(transform.position.x - 4, transform.position.y + 0.5f, 0), Quaternion.identity);
         }
          if (facingRight && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(susanostandright, new Vector3(transform.position.x + 4, transform.position.y + 0.5f, 0), Quaternion.identity);
         }
     }
@@ -141,13 +141,13 @@ public class shishu : MonoBehaviour
     /// <summary>
     /// After 0.3 seconds the state is set to 1 even if the facing changed in the meantime.
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
 
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);

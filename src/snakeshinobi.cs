@@ -51,7 +51,7 @@ public class snakeshinobi : MonoBehaviour
 		{
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			// The wall spawns 4 ahead and 1 up, the clone 5 ahead and 0.5 down, the sword 3 ahead.
 			Instantiate(wallleft, new Vector3(transform.position.x -4, transform.position.y+1, 0), Quaternion.identity);
 		}
@@ -59,7 +59,7 @@ public class snakeshinobi : MonoBehaviour
 		{
 			kee.playerMana -= 0.2f;
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate(wallright, new Vector3(transform.position.x + 4, transform.position.y+1, 0), Quaternion.identity);
 		}
 	}
@@ -69,14 +69,14 @@ public class snakeshinobi : MonoBehaviour
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			Instantiate(cloneleft, new Vector3(transform.position.x -5, transform.position.y-0.5f, 0), Quaternion.identity);
 		}
 		if (facingRight && kee.playerMana > 0.3f)
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate(cloneright, new Vector3(transform.position.x + 5, transform.position.y-0.5f, 0), Quaternion.identity);
 
 
@@ -89,7 +89,7 @@ public class snakeshinobi : MonoBehaviour
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 2);
-			StartCoroutine (yeah ());
+			StartCoroutine (backtoidleleft ());
 			// One unrotated sword prefab serves both facings, so it must work from either side.
 			Instantiate(sword, new Vector3(transform.position.x -3, transform.position.y, 0), Quaternion.identity);
 		}
@@ -97,7 +97,7 @@ public class snakeshinobi : MonoBehaviour
 		{
 			kee.playerMana -= 0.3f;
 			myanim.SetInteger ("State", 3);
-			StartCoroutine (yeahh ());
+			StartCoroutine (backtoidleright ());
 			Instantiate(sword, new Vector3(transform.position.x + 3, transform.position.y, 0), Quaternion.identity);
 		}
 
@@ -106,7 +106,7 @@ public class snakeshinobi : MonoBehaviour
 	/// <summary>
 	/// Sets State 1 after 0.3 s, even if another move has started in the meantime.
 	/// </summary>
-	IEnumerator yeah()
+	IEnumerator backtoidleleft()
 	{
 
 		yield return new WaitForSeconds (0.3f);
@@ -116,7 +116,7 @@ public class snakeshinobi : MonoBehaviour
 
 	}
 
-	IEnumerator yeahh()
+	IEnumerator backtoidleright()
 	{
 		yield return new WaitForSeconds (0.3f);
 

@@ -51,16 +51,16 @@ public class stl : MonoBehaviour
     }
 
     /// <summary>
-    /// Puts the animator back to left idle (1) 0.3 seconds after an attack; yeahh does the same for
+    /// Puts the animator back to left idle (1) 0.3 seconds after an attack; backtoidleright does the same for
     /// right idle (0).
     /// </summary>
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
 
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);
@@ -92,14 +92,14 @@ public class stl : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(fireballleft, new Vector3(transform.position.x - 4, transform.position.y + 0.3f, 0), Quaternion.identity);
         }
          if (facingRight && kee.playerMana > 0.2f)
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(fireballright, new Vector3(transform.position.x + 4, transform.position.y + 0.3f, 0), Quaternion.identity);
         }
     }
@@ -110,7 +110,7 @@ public class stl : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // One prefab serves both sides; only the x offset flips sign.
             Instantiate(fallingrock, new Vector3(transform.position.x - 3, transform.position.y + 5, 0), Quaternion.identity);
         }
@@ -118,7 +118,7 @@ public class stl : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(fallingrock, new Vector3(transform.position.x + 3, transform.position.y + 5, 0), Quaternion.identity);
         }
     }
@@ -129,14 +129,14 @@ public class stl : MonoBehaviour
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(susanoleft, new Vector3(transform.position.x - 5, transform.position.y + 2.5f, 0), Quaternion.identity);
         }
          if (facingRight && kee.playerMana > 0.3f)
         {
             kee.playerMana -= 0.3f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(susanoright, new Vector3(transform.position.x + 5, transform.position.y + 2.5f, 0), Quaternion.identity);
         }
     }

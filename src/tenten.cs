@@ -57,7 +57,7 @@ public class tenten : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             // Bombs appear 2 units ahead at the character's own height.
             Instantiate(bombleft, new Vector3(transform.position.x - 2, transform.position.y, 0), Quaternion.identity);
         }
@@ -65,7 +65,7 @@ public class tenten : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             Instantiate(bombright, new Vector3(transform.position.x + 2, transform.position.y, 0), Quaternion.identity);
         }
     }
@@ -79,7 +79,7 @@ public class tenten : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 2);
-            StartCoroutine(yeah());
+            StartCoroutine(backtoidleleft());
             Instantiate(a, new Vector3(transform.position.x - 2, transform.position.y + 1, 0), Quaternion.identity);
             Instantiate(b, new Vector3(transform.position.x - 2, transform.position.y + 2, 0), Quaternion.identity);
             Instantiate(c, new Vector3(transform.position.x - 2, transform.position.y - 1, 0), Quaternion.identity);
@@ -90,7 +90,7 @@ public class tenten : MonoBehaviour
         {
             kee.playerMana -= 0.2f;
             myanim.SetInteger("State", 3);
-            StartCoroutine(yeahh());
+            StartCoroutine(backtoidleright());
             // Heights pair up differently from the left side. Here e, f, g, h take +1, -1, +2, -2,
             // while a, b, c, d take +1, +2, -1, -2.
             Instantiate(e, new Vector3(transform.position.x + 2, transform.position.y + 1, 0), Quaternion.identity);
@@ -102,13 +102,13 @@ public class tenten : MonoBehaviour
 
 
 
-    IEnumerator yeah()
+    IEnumerator backtoidleleft()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 1);
     }
 
-    IEnumerator yeahh()
+    IEnumerator backtoidleright()
     {
         yield return new WaitForSeconds(0.3f);
         myanim.SetInteger("State", 0);
