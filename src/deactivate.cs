@@ -11,7 +11,7 @@ public class deactivate : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        StartCoroutine(okayboys());
+        StartCoroutine(destroylater());
 
     }
 
@@ -20,7 +20,7 @@ public class deactivate : MonoBehaviour
     {
 
     }
-    IEnumerator okayboys()
+    IEnumerator destroylater()
     {
         yield return new WaitForSeconds(timegiven);
         Destroy(this.gameObject);

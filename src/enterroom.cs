@@ -12,7 +12,7 @@ public class enterroom : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// The timer starts once the scene loads. No input can skip or cancel it.
-		StartCoroutine(okayna());
+		StartCoroutine(enterlater());
 	}
 	
 	// Update is called once per frame
@@ -20,7 +20,7 @@ public class enterroom : MonoBehaviour {
 		
 	}
 
-	IEnumerator okayna(){
+	IEnumerator enterlater(){
 		// The wait uses scaled time, so the delay stretches if Time.timeScale is lowered.
 		yield return new WaitForSeconds (timegiven);
 		Application.LoadLevel (roomtoenter);
